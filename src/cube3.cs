@@ -45,8 +45,7 @@ public class cube3 : MonoBehaviour {
 	void OnTriggerEnter (Collider other) {
 		if (other.gameObject.tag == "Player") {
 			PatterCheck.pattern3 = true;
-			// Stores the raw quaternion y component, not an angle in degrees.
-			angle = transform.localRotation.y;
+			angle = transform.localEulerAngles.y;
 			// The finish line needs at least 16 of these entries before a lap counts, then resets
 			// the count to zero.
 			righWayCounter++;

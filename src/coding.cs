@@ -1,0 +1,3 @@
+public class coding {
+	public static int levelClicked;
+}
