@@ -11,7 +11,7 @@ public class cube3 : MonoBehaviour {
 	public static bool nowreset ;
 	public static bool wrongWay = false;
 	public static int righWayCounter;
-	int h;
+	int resetDone;
 
 	void Start () {
 		righWayCounter = 0;
@@ -71,10 +71,10 @@ public class cube3 : MonoBehaviour {
 		if (PatterCheck.pattern3) {
 			if (!PatterCheck.pattern2) {
 				if (PatterCheck.pattern1) {
-					// h keeps nowreset from being set again by this instance.
-					if (h == 0) {
+					// resetDone keeps nowreset from being set again by this instance.
+					if (resetDone == 0) {
 						nowreset = true;
-						h = 1;
+						resetDone = 1;
 					}
 					if (gameObject.name == "33") {
 
